@@ -360,8 +360,7 @@ namespace PaymentOnlineAPI
             log.Trace("Create error response: " + statusCode + ": " + message);
             errorResponse = new ErrorResponse();
             errorResponse.Status = "error";
-            // new DateTime() is DateTime.MinValue, not the current time.
-            errorResponse.Timestamp = new DateTime();
+            errorResponse.Timestamp = DateTime.Now;
             errorResponse.ErrorType = statusCode;
             errorResponse.ErrorMessage = message;
         }
@@ -429,7 +428,7 @@ namespace PaymentOnlineAPI
                     uploadFileResponse.Status = "error";
                     errorResponse = new ErrorResponse();
                     errorResponse.Status = "error";
-                    errorResponse.Timestamp = new DateTime();
+                    errorResponse.Timestamp = DateTime.Now;
                     errorResponse.ErrorType = "INVALID_STATUS";
                     errorResponse.ErrorMessage = "Invalid status from payment service";
 
@@ -442,7 +441,7 @@ namespace PaymentOnlineAPI
                 uploadFileResponse.Status = "error";
                 errorResponse = new ErrorResponse();
                 errorResponse.Status = "error";
-                errorResponse.Timestamp = new DateTime();
+                errorResponse.Timestamp = DateTime.Now;
                 errorResponse.ErrorType = "NO_CONNECTION";
                 errorResponse.ErrorMessage = "Failed to connect to payment online service: " + exc.Message;
 
@@ -511,7 +510,7 @@ namespace PaymentOnlineAPI
                         signFileResponse.Status = "error";
                         errorResponse = new ErrorResponse();
                         errorResponse.Status = "error";
-                        errorResponse.Timestamp = new DateTime();
+                        errorResponse.Timestamp = DateTime.Now;
                         errorResponse.ErrorType = "INVALID_STATUS";
                         errorResponse.ErrorMessage = "Invalid status from payment service";
 
@@ -524,7 +523,7 @@ namespace PaymentOnlineAPI
                     signFileResponse.Status = "error";
                     errorResponse = new ErrorResponse();
                     errorResponse.Status = "error";
-                    errorResponse.Timestamp = new DateTime();
+                    errorResponse.Timestamp = DateTime.Now;
                     errorResponse.ErrorType = "NO_CONNECTION";
                     errorResponse.ErrorMessage = "Failed to connect to payment online service, path SIGN: " + exc.Message;
 
