@@ -55,8 +55,8 @@ namespace PaymentOnlineAPI
         private HttpClient httpClient = new HttpClient();
         private AuthHandler authHandler;
         /// <summary>
-        /// Filled by GetFiles and read by SignFile to find a file by reference; SignFile throws if
-        /// GetFiles has never returned a list.
+        /// Filled by GetFiles and read by SignFile to find a file by reference; null until GetFiles
+        /// has returned a list.
         /// </summary>
         private IFileList fileList;
         /// <summary>
@@ -160,16 +160,24 @@ namespace PaymentOnlineAPI
             GetConfigResponse configResponse = new GetConfigResponse();
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            // Blocks on .Result; a non-success status returns an empty config instead of throwing.
-            HttpResponseMessage response = httpClient.GetAsync(apiHost + "config/company?companyId=" + companyId).Result;
-            if (response.IsSuccessStatusCode)
+            // Blocks on .Result; a non-success status or a failed request returns an empty config
+            // instead of throwing.
+            try
             {
+                HttpResponseMessage response = httpClient.GetAsync(apiHost + "config/company?companyId=" + companyId).Result;
+                if (response.IsSuccessStatusCode)
+                {
 
-                String jsonResponse = response.Content.ReadAsStringAsync().Result;
+                    String jsonResponse = response.Content.ReadAsStringAsync().Result;
 
-                log.Trace("Response: " + jsonResponse);
-                configResponse = jss.Deserialize<GetConfigResponse>(jsonResponse);
-                return configResponse;
+                    log.Trace("Response: " + jsonResponse);
+                    configResponse = jss.Deserialize<GetConfigResponse>(jsonResponse);
+                    return configResponse;
+                }
+            }
+            catch (Exception exc)
+            {
+                createErrorResponse("NO_CONNECTION", "Can not connect to API: " + exc.Message);
             }
             return configResponse;
         }
@@ -375,13 +383,16 @@ namespace PaymentOnlineAPI
             try
             {
                 fileData = System.IO.File.ReadAllBytes(fileName);
-                // Reads at most 100 bytes, so short files still work; if reading fails, fileData
-                // stays null.
+                // Reads at most 100 bytes, so short files still work.
                 errorText = Encoding.GetEncoding(ENCODING).GetString(fileData, 0, Math.Min(100, fileData.Length)); //Get first bytes for error check
             }
             catch (Exception exc)
             {
                 log.Trace("Failed to open file: " + fileName + " \r\n" + exc.StackTrace);
+                IUploadFileResponse uploadFileResponse = new UploadFileResponse();
+                uploadFileResponse.Status = "error";
+                createErrorResponse("FILE_READ_FAILED", "Failed to open file: " + exc.Message);
+                return uploadFileResponse;
             }
 
             log.Trace("Files first 100 characters: " + errorText);
@@ -394,8 +405,6 @@ namespace PaymentOnlineAPI
 
             MultipartFormDataContent form = new MultipartFormDataContent();
             form.Add(new StringContent(fileRequestJson), "json");
-            // When the read above failed, fileData is null and this constructor throws before any
-            // request is sent.
             form.Add(new ByteArrayContent(fileData), "fileData", originalFilename);
 
             CheckAuthorizationHeader();
@@ -456,8 +465,8 @@ namespace PaymentOnlineAPI
 
             IFile file = null;
             // No break, so if references repeat, the last matching file wins; file stays null when
-            // nothing matches.
-            for (int i = 0; i < fileList.Count; i++)
+            // nothing matches or there is no list yet.
+            for (int i = 0; fileList != null && i < fileList.Count; i++)
             {
                 if (fileList.GetFileAt(i).reference == fileReference)
                 {
@@ -547,41 +556,49 @@ namespace PaymentOnlineAPI
             log.Trace("Get File - Reference: " + fileReference + ", new filename: " + newFileName);
             CheckAuthorizationHeader();
 
-            HttpResponseMessage response
-                              = httpClient.GetAsync(apiHost + "getfile?companyId=" + companyId + "&fileType=" + filetype + "&reference=" + fileReference).Result;
-            if (response.IsSuccessStatusCode)
+            try
             {
-                String jsonResponse = response.Content.ReadAsStringAsync().Result;
-                log.Trace("Filedata: " + jsonResponse);
-                
-                // FileMode.Create overwrites an existing file; the body is written as text in
-                // StreamWriter's default UTF-8 encoding.
-                FileStream fs = new FileStream(newFileName, FileMode.Create);
-                StreamWriter sw = new StreamWriter(fs);
-                try
+                HttpResponseMessage response
+                                  = httpClient.GetAsync(apiHost + "getfile?companyId=" + companyId + "&fileType=" + filetype + "&reference=" + fileReference).Result;
+                if (response.IsSuccessStatusCode)
                 {
-                    sw.Write(jsonResponse);
-                    sw.Flush();
-                    res = true;
+                    String jsonResponse = response.Content.ReadAsStringAsync().Result;
+                    log.Trace("Filedata: " + jsonResponse);
+
+                    // FileMode.Create overwrites an existing file; the body is written as text in
+                    // StreamWriter's default UTF-8 encoding.
+                    FileStream fs = new FileStream(newFileName, FileMode.Create);
+                    StreamWriter sw = new StreamWriter(fs);
+                    try
+                    {
+                        sw.Write(jsonResponse);
+                        sw.Flush();
+                        res = true;
+                    }
+                    catch (IOException e)
+                    {
+                        log.Trace("PaymentOnlineAPI::GetFile() - IOException e: " + e.StackTrace);
+                        createErrorResponse("FETCH_FILE_FAILED", "Failed to save fetched file: " + e.Message);
+                        res = false;
+                    }
+                    catch (Exception e)
+                    {
+                        log.Trace("PaymentOnlineAPI::GetFile() - Exception e: " + e.StackTrace);
+                        createErrorResponse("FETCH_FILE_FAILED", "Exception during fetching file: " + e.Message);
+                        res = false;
+                    }
+                    finally
+                    {
+                        // Closing the FileStream also releases the data already flushed from the
+                        // writer.
+                        fs.Close();
+                    }
                 }
-                catch (IOException e)
-                {
-                    log.Trace("PaymentOnlineAPI::GetFile() - IOException e: " + e.StackTrace);
-                    createErrorResponse("FETCH_FILE_FAILED", "Failed to save fetched file: " + e.Message);
-                    res = false;
-                }
-                catch (Exception e)
-                {
-                    log.Trace("PaymentOnlineAPI::GetFile() - Exception e: " + e.StackTrace);
-                    createErrorResponse("FETCH_FILE_FAILED", "Exception during fetching file: " + e.Message);
-                    res = false;
-                }
-                finally
-                {
-                    // Closing the FileStream also releases the data already flushed from the
-                    // writer.
-                    fs.Close();
-                }
+            }
+            catch (Exception exc)
+            {
+                log.Trace("PaymentOnlineAPI::GetFile() - Exception exc: " + exc.StackTrace);
+                createErrorResponse("FETCH_FILE_FAILED", "Exception during fetching file: " + exc.Message);
             }
 
             return res;

@@ -31,10 +31,9 @@ namespace PaymentOnlineAPI
         }
 
         /// <summary>
-        /// Uses the reference hash, so equal banks can hash differently; hashed collections may not
-        /// treat them as one.
+        /// Hashes the name, so banks that are equal hash alike.
         /// </summary>
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => Name == null ? 0 : Name.GetHashCode();
 
         public string Name { get; set; }
         public bool Convert { get; set; }

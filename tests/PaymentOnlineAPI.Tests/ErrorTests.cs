@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
+using PaymentOnlineAPI.Settings;
 using Xunit;
 
 namespace PaymentOnlineAPI.Tests
@@ -29,6 +33,21 @@ namespace PaymentOnlineAPI.Tests
             Assert.Equal(error.Timestamp.ToString(), shownTime);
             Assert.Equal("FAILED_FETCHABLE_FILES", shownType);
             Assert.Equal(error.ErrorMessage, shownMessage);
+        }
+
+        [Fact]
+        public void UnreachableServiceGivesErrorNotException()
+        {
+            PaymentOnlineAPI api = Host.LoggedOn();
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            closed.Stop();
+            typeof(PaymentOnlineAPI).GetField("apiHost", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(api, "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port + "/");
+
+            Assert.False(api.GetFile("1002", "ISO20022", "ref", Path.GetTempFileName()));
+            Assert.Equal("FETCH_FILE_FAILED", api.GetErrorResponse().ErrorType);
+            Dialogs.While<PaymentOnlineProfileSettingsForm, bool>(form => Dialogs.Get<Button>(form, "btnCancel").PerformClick(), () => { api.ShowPaymentOnlineProfileSettingsGui(); return true; });
+            Assert.Equal("NO_CONNECTION", api.GetErrorResponse().ErrorType);
         }
     }
 }

@@ -20,6 +20,9 @@ namespace PaymentOnlineAPI.Tests
             Assert.Equal(2, file.SummaryCount);
             Assert.Equal(new Object[] { "1500.00", "SEK", 2 }, new Object[] { file.GetSummaryAt(0).Amount, file.GetSummaryAt(0).Currency, file.GetSummaryAt(0).Transactions });
             Assert.Equal(new Object[] { "20.50", "EUR", 1 }, new Object[] { file.GetSummaryAt(1).Amount, file.GetSummaryAt(1).Currency, file.GetSummaryAt(1).Transactions });
+
+            Assert.Equal("error", api.UploadFile("saknas.txt", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt"), "csv", "1002", "ISO-8859-1").Status);
+            Assert.Equal("FILE_READ_FAILED", api.GetErrorResponse().ErrorType);
         }
 
         [Fact]
@@ -47,6 +50,8 @@ namespace PaymentOnlineAPI.Tests
             PaymentOnlineAPI api = Host.LoggedOn();
             Host.SaveSettings(api, "Nordbanken", "ISO20022", "5050-1055");
             String reference = Host.Upload(api, "5050-1055;1000.00;SEK\n");
+            // Before any GetFiles the dialog opens without the file's details
+            Assert.Equal("SIGN_ABORTED", Dialogs.While<SignDialog, ISignFileResponse>(form => Dialogs.Get<Button>(form, "btnCancel").PerformClick(), () => api.SignFile("1002", reference)).Status);
             api.GetFiles("1002", "", "all", 1, false);
 
             Assert.Equal("SIGN_ABORTED", Sign(api, reference, null).Status);
