@@ -153,7 +153,6 @@ namespace PaymentOnlineAPI
         private GetConfigResponse GetCompanyConfig(String companyId)
         {
             log.Trace("GetCompanyConfig()");
-            List<Bank> banks = new List<Bank>();
 
             // Refreshes an expired token before the request so the bearer header is current.
             CheckAuthorizationHeader();
@@ -399,7 +398,7 @@ namespace PaymentOnlineAPI
 
             JavaScriptSerializer serializer = new JavaScriptSerializer();
             UploadFileRequest ufr = new UploadFileRequest();
-            ufr.companyid = companyId.ToString();
+            ufr.companyid = companyId;
             ufr.encoding = encoding;
             String fileRequestJson = serializer.Serialize(ufr);
 
@@ -481,7 +480,7 @@ namespace PaymentOnlineAPI
             {
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
                 SignFileRequest signFileRequest = new SignFileRequest();
-                signFileRequest.companyId = companyId.ToString();
+                signFileRequest.companyId = companyId;
                 signFileRequest.reference = fileReference;
                 signFileRequest.credentials = new Credentials();
                 // The user field is sent empty; the service is expected to identify the signer
