@@ -17,7 +17,6 @@ namespace PaymentOnlineAPI
         public IbanDebtorIdMap(string iban, string debtorId)
         {
             this.iban = iban;
-            this.iban = iban;
             if (debtorId.Length > 0)
             {
                 this.debtorId = debtorId;
